@@ -85,7 +85,6 @@ namespace UnitTestApplication
 
             valueProvider = new TextBoxAutomationPeer(tb1);
             var buttonPeer = new ButtonAutomationPeer(this.mainPage.SaveTheModel);
-            IInvokeProvider buttonInvoker = buttonPeer;
 
             // A single space is typed here, so the button must stay disabled for whitespace as
             // well as for no text.
@@ -116,7 +115,7 @@ namespace UnitTestApplication
             // found, so the lookup throws instead of returning null.
             if (childCount == 2)
             {
-                tb1 = (TextBox)VisualTreeHelper.GetChild(child, (int)1); // the FormItem is 2nd child (the StackPanel is 1st). We need it's child (the 'TextBox')
+                tb1 = (TextBox)VisualTreeHelper.GetChild(child, 1); // the FormItem is 2nd child (the StackPanel is 1st). We need it's child (the 'TextBox')
             }
             else
             {
